@@ -12,6 +12,23 @@ namespace NormeRex.ExcelAddins.TecanIControl
         }
     }
 
+    public sealed partial class ThisAddIn
+    {
+        internal Microsoft.Office.Interop.Excel.Application Application;
+        internal Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
+        internal Microsoft.Office.Tools.SmartTagCollection VstoSmartTags;
+        private object missing;
+    }
+
+    internal static class Globals
+    {
+        internal static ThisAddIn ThisAddIn { get; set; }
+
+        internal static Microsoft.Office.Tools.Excel.ApplicationFactory Factory { get; set; }
+
+        internal static ThisRibbonCollection Ribbons => new ThisRibbonCollection(Factory.GetRibbonFactory());
+    }
+
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
     internal sealed class ThisRibbonCollection : global::Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
@@ -39,6 +56,9 @@ namespace NormeRex.ExcelAddins.TecanIControl
         internal Microsoft.Office.Tools.Ribbon.RibbonCheckBox checkBoxSave;
         internal Microsoft.Office.Tools.Ribbon.RibbonCheckBox checkBoxLaunch;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group2;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonOpenMeasurementsFolder;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonAbout;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonHelp;
 
         protected override void Dispose(bool disposing)
         {

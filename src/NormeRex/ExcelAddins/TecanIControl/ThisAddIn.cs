@@ -18,9 +18,25 @@ namespace NormeRex.ExcelAddins.TecanIControl
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public sealed partial class ThisAddIn : Microsoft.Office.Tools.AddInBase
     {
+        const string AssayProtocolExtension = ".assay";
+
+        Microsoft.Office.Tools.Excel.Worksheet _currentSheet;
+        int _endTimeTargetCellRow, _endTimeTargetCellCol;
+        int _commentTargetCellRow, _commentTargetCellCol;
+        int _operationCountExpected = 1, _operationsCompleted;
+        string _lastEndTime;
+
         private static bool IsCellTextEndTime(string s) => s == "End Time:" || s == "Endzeit:";
         private static bool IsCellTextComment(string s) => s == "Comment" || s == "Kommentar";
         private static bool IsCellTextIControlApplication(string cellText) => cellText == "Application: Tecan i-control" || cellText == "Programm: Tecan i-control";
+
+        void ThisAddIn_Startup(object sender, EventArgs e)
+        {
+            AppendLog("ThisAddIn_Startup");
+            Application.SheetChange += Application_SheetChange;
+            Application.WorkbookNewSheet += Application_WorkbookNewSheet;
+            Application.WorkbookActivate += Application_WorkbookActivate;
+        }
 
         /// <summary>
         /// Handles the SheetChange event of the Application control.
@@ -229,10 +245,10 @@ namespace NormeRex.ExcelAddins.TecanIControl
             string filePath = Path.Combine(dataFolder, fileName);
 
             // Add file extension
-            filePath = Path.ChangeExtension(filePath, ".xlsx");
+            filePath += ".xlsx";
 
             // Save to new workbook
-            SaveSheetAsNewWorkbook(sheet, filePath);
+            filePath = SaveSheetAsNewWorkbook(sheet, filePath);
 
             // Launch MAA
             if (protocolFilePath != null)
@@ -419,7 +435,8 @@ namespace NormeRex.ExcelAddins.TecanIControl
         /// Saves the sheet as new workbook.
         /// </summary>
         /// <param name="filePath">The file path.</param>
-        void SaveSheetAsNewWorkbook(Microsoft.Office.Tools.Excel.Worksheet sheet, string filePath)
+        /// <returns>The path it was saved under, made unique.</returns>
+        string SaveSheetAsNewWorkbook(Microsoft.Office.Tools.Excel.Worksheet sheet, string filePath)
         {
             AppendLog($"SaveSheetAsNewWorkbook: {filePath}");
 
@@ -459,6 +476,7 @@ namespace NormeRex.ExcelAddins.TecanIControl
 
             // Re-enable screen updating
             Application.ScreenUpdating = true;
+            return filePath;
         }
 
         string MakeFileNameUnique(string filePath)
