@@ -7,6 +7,7 @@
 //   book                              adds a workbook
 // End of input shuts the add-in down.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace ExcelStandIn
             return "";
         }
 
-        static System.Collections.Generic.IEnumerable<RibbonControl> Controls(AddInBase addIn) =>
+        static IEnumerable<RibbonControl> Controls(AddInBase addIn) =>
             addIn.Factory.GetRibbonFactory().Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items);
 
         public static string PrintRibbon(AddInBase addIn)

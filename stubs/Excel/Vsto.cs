@@ -2,7 +2,6 @@
 // StartupObjectAttribute), which nothing serves outside Windows and Office. It holds the members the
 // add-in calls and no more; Host.cs drives it as the VSTO loader drives an add-in.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
