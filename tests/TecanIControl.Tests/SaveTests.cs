@@ -21,6 +21,20 @@ public class SaveTests
         Assert.Equal("Programm: Tecan i-control", rows[0]["A"]);
         Assert.Equal("0.123", rows[5]["B"]);
         Assert.Equal("Plate 1/2", rows[21]["E"]);
+
+        var marked = new Excel();
+        marked.Type(Excel.Run("Assay *2"));
+        Assert.Equal(new[] { "Assay  2 - 20.03.2024 10 16 01.xlsx" }, marked.Saved());
+    }
+
+    [Fact]
+    public void FailedSaveGivesExcelBackItsScreenAlertsAndWorkbook()
+    {
+        var excel = new Excel();
+        Assert.ThrowsAny<IOException>(() => excel.Type(Excel.Run(new string('x', 300))));
+        Assert.True(excel.App.ScreenUpdating);
+        Assert.True(excel.App.DisplayAlerts);
+        Assert.Single(excel.App.Books);
     }
 
     [Fact]

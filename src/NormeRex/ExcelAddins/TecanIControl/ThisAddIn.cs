@@ -428,7 +428,13 @@ namespace NormeRex.ExcelAddins.TecanIControl
             return fileName
                 .Replace("\\", " ")
                 .Replace("/", " ")
-                .Replace(":", " ");
+                .Replace(":", " ")
+                .Replace("*", " ")
+                .Replace("?", " ")
+                .Replace("\"", " ")
+                .Replace("<", " ")
+                .Replace(">", " ")
+                .Replace("|", " ");
         }
 
         /// <summary>
@@ -455,27 +461,39 @@ namespace NormeRex.ExcelAddins.TecanIControl
 
             // Copy sheet to a new workbook
             Microsoft.Office.Interop.Excel.Workbook workbook = Application.Workbooks.Add();
-            sheet.Copy(Before: workbook.Sheets[1]);
-
-            // Remove default sheet
-            Microsoft.Office.Interop.Excel.Worksheet sheet2 = ExcelHelpers.GetActiveWorkbookSheet(this, 2);
-            string sheetName = sheet2.Name;
-            sheet2.Delete();
-
-            ExcelHelpers.GetActiveWorkbookSheet(this, 1).Name = sheetName;
-
-            // Save and close new document
-            if (!File.Exists(filePath))
+            try
             {
-                Application.DisplayAlerts = false;
-                workbook.SaveAs(filePath, XlFileFormat.xlWorkbookDefault,
-                    Type.Missing, Type.Missing, Type.Missing, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                Application.DisplayAlerts = true;
-                workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-            }
+                sheet.Copy(Before: workbook.Sheets[1]);
 
-            // Re-enable screen updating
-            Application.ScreenUpdating = true;
+                // Remove default sheet
+                Microsoft.Office.Interop.Excel.Worksheet sheet2 = ExcelHelpers.GetActiveWorkbookSheet(this, 2);
+                string sheetName = sheet2.Name;
+                sheet2.Delete();
+
+                ExcelHelpers.GetActiveWorkbookSheet(this, 1).Name = sheetName;
+
+                // Save and close new document
+                if (!File.Exists(filePath))
+                {
+                    Application.DisplayAlerts = false;
+                    workbook.SaveAs(filePath, XlFileFormat.xlWorkbookDefault,
+                        Type.Missing, Type.Missing, Type.Missing, false, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    Application.DisplayAlerts = true;
+                    workbook.Close(Type.Missing, Type.Missing, Type.Missing);
+                }
+            }
+            catch
+            {
+                // Give Excel back its alerts and discard the unsaved copy
+                Application.DisplayAlerts = true;
+                workbook.Close(false, Type.Missing, Type.Missing);
+                throw;
+            }
+            finally
+            {
+                // Re-enable screen updating
+                Application.ScreenUpdating = true;
+            }
             return filePath;
         }
 

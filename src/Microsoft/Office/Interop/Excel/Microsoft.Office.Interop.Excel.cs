@@ -125,6 +125,7 @@ namespace Microsoft.Office.Interop.Excel {
     /// or a sheet name, and callers must cast.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("000208D7-0000-0000-C000-000000000046")]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     public interface Sheets : System.Collections.IEnumerable {
@@ -141,6 +142,7 @@ namespace Microsoft.Office.Interop.Excel {
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("000208DB-0000-0000-C000-000000000046")]
     [System.Reflection.DefaultMemberAttribute("_Default")]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
@@ -165,6 +167,7 @@ namespace Microsoft.Office.Interop.Excel {
     /// WorkbookNewSheet when a sheet is added to an open workbook.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("000208D5-0000-0000-C000-000000000046")]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     public interface Application {
@@ -222,6 +225,7 @@ namespace Microsoft.Office.Interop.Excel {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("000208DA-0000-0000-C000-000000000046")]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     public interface Workbook {
@@ -253,6 +257,7 @@ namespace Microsoft.Office.Interop.Excel {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("000208D8-0000-0000-C000-000000000046")]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     public interface Worksheet {
