@@ -9,13 +9,13 @@ namespace NormeRex.ExcelAddins.TecanIControl.Helpers
         /// A missing key and a missing value both return "", so callers cannot tell absent from
         /// empty.
         /// </summary>
-        public static string GetRegistryValue(RegistryHive hive, string subKey, string value)
+        public static string GetRegistryValue(RegistryHive hive, string subKey, string valueName)
         {
             using (RegistryKey key = RegistryKey.OpenBaseKey(hive, RegistryView.Registry32))
-            using (RegistryKey logKey = key.OpenSubKey(subKey, false))
+            using (RegistryKey openedSubKey = key.OpenSubKey(subKey, false))
             {
-                if (logKey == null) return "";
-                return logKey.GetValue(value, "").ToString();
+                if (openedSubKey == null) return "";
+                return openedSubKey.GetValue(valueName, "").ToString();
             }
         }
     }
