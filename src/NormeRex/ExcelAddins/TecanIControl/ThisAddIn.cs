@@ -466,9 +466,9 @@ namespace NormeRex.ExcelAddins.TecanIControl
                 sheet.Copy(Before: workbook.Sheets[1]);
 
                 // Remove default sheet
-                Microsoft.Office.Interop.Excel.Worksheet sheet2 = ExcelHelpers.GetActiveWorkbookSheet(this, 2);
-                string sheetName = sheet2.Name;
-                sheet2.Delete();
+                Microsoft.Office.Interop.Excel.Worksheet defaultSheet = ExcelHelpers.GetActiveWorkbookSheet(this, 2);
+                string sheetName = defaultSheet.Name;
+                defaultSheet.Delete();
 
                 ExcelHelpers.GetActiveWorkbookSheet(this, 1).Name = sheetName;
 
