@@ -340,7 +340,7 @@ namespace NormeRex.ExcelAddins.TecanIControl
             var count = MatchExpectedOperationCount(commentValue);
             if (count.Success)
             {
-                commentValue = commentValue.Replace(count.Value.ToString(), "");
+                commentValue = commentValue.Replace(count.Value, "");
             }
             return commentValue;
         }
@@ -348,7 +348,7 @@ namespace NormeRex.ExcelAddins.TecanIControl
         string SplitAnyArguments(ref string commandLine)
         {
             var expr = "((?<= )\"/[^\"]*\")|((?<= )/[^ ]*)";
-            IEnumerable<string> arguments = Regex.Matches(commandLine, expr).Cast<Match>().Select(m => m.Value.ToString());
+            IEnumerable<string> arguments = Regex.Matches(commandLine, expr).Cast<Match>().Select(m => m.Value);
             if (arguments.Any())
             {
                 foreach (var arg in arguments)
